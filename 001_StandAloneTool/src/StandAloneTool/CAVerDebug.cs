@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace StandAloneTool
 {
@@ -9,6 +10,8 @@ namespace StandAloneTool
     /// </summary>
     public static class CAVerDebug
     {
+        // Not inlined, so the frame above this one is always the caller.
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Log(string strFormat, params object[] args)
         {
             MethodBase caller = new StackFrame(1).GetMethod();

@@ -9,7 +9,7 @@ namespace StandAloneTool
     /// <summary>
     /// The tool's one door to the device, through the driver's COM object. A failing HRESULT
     /// arrives as an exception: each call logs it and returns false, as it does when the driver is
-    /// not registered.
+    /// not registered, and leaves its ref argument as it was.
     /// </summary>
     public class Controllayer
     {
@@ -59,7 +59,7 @@ namespace StandAloneTool
 
         public bool GetDeviceList(ref List<DeviceInfo> deviceList)
         {
-            var devices = deviceList;
+            var devices = new List<DeviceInfo>();
             bool bRet = Call(() =>
             {
                 int nCount = 0;
@@ -71,6 +71,7 @@ namespace StandAloneTool
                     devices.Add(deviceInfo);
                 }
             });
+            if (bRet) deviceList.AddRange(devices);
             return bRet;
         }
 
@@ -78,7 +79,7 @@ namespace StandAloneTool
         {
             uint nValue = 0;
             bool bRet = Call(() => m_deviceControl.GetMicVolume(out nValue));
-            nVolume = nValue;
+            if (bRet) nVolume = nValue;
             return bRet;
         }
 
@@ -91,7 +92,7 @@ namespace StandAloneTool
         {
             uint nValue = 0;
             bool bRet = Call(() => m_deviceControl.GetEncBitRate(out nValue));
-            nBitRate = nValue;
+            if (bRet) nBitRate = nValue;
             return bRet;
         }
 
@@ -102,9 +103,9 @@ namespace StandAloneTool
 
         public bool GetFirmwareVersion(uint nType, ref string strVersion)
         {
-            string strValue = strVersion;
+            string strValue = null;
             bool bRet = Call(() => m_deviceControl.GetFirmwareVersion(nType, out strValue));
-            strVersion = strValue;
+            if (bRet) strVersion = strValue;
             return bRet;
         }
 

@@ -341,17 +341,18 @@ namespace StandAloneTool
         }
 
         /// <summary>
-        /// Writes only the settings that changed. Returns false when nothing differs. When both are
-        /// written, only the video result decides the return value.
+        /// Writes only the settings that changed. Returns false when nothing differs, or when any
+        /// write it made failed.
         /// </summary>
         private bool SetSelectedValue()
         {
             CAVerDebug.Log("+");
             bool bRet = false;
+            bool bMicRet = true;
 
             if (m_vmSetting.eDefaultMicQuality != m_vmSetting.eMicQuality)
             {
-                bRet = Controllayer.Singleton.SetMicVolume(m_vmSetting.TransformToVolume());
+                bRet = bMicRet = Controllayer.Singleton.SetMicVolume(m_vmSetting.TransformToVolume());
                 if (!bRet)
                 {
                     CAVerDebug.Log("SetMicVolume fail");
@@ -366,6 +367,8 @@ namespace StandAloneTool
                     CAVerDebug.Log("SetEncBitRate fail");
                 }
             }
+
+            bRet = bRet && bMicRet;
 
             CAVerDebug.Log("return: {0}", bRet);
 

@@ -25,13 +25,14 @@ namespace StandAloneTool
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         private delegate void PlugCallback(int nState, int lpUserParam);
-        private PlugCallback m_plugCallback;
+        private readonly PlugCallback m_plugCallback;
 
         public event EventHandler<DORVITEC_DEVICE_PLUG> OnDeviceStateChangeEvent;
 
         internal Controllayer(IDeviceControl deviceControl)
         {
             m_deviceControl = deviceControl;
+            m_plugCallback = OnPlugCallback;
         }
 
         private static IDeviceControl CreateDeviceControl()
@@ -114,14 +115,7 @@ namespace StandAloneTool
         /// </summary>
         public bool SetPlugCallback()
         {
-            return Call(() =>
-            {
-                if (m_plugCallback == null)
-                {
-                    m_plugCallback = OnPlugCallback;
-                }
-                m_deviceControl.SetPlugCallback(Marshal.GetFunctionPointerForDelegate(m_plugCallback).ToInt32(), 0);
-            });
+            return Call(() => m_deviceControl.SetPlugCallback(Marshal.GetFunctionPointerForDelegate(m_plugCallback).ToInt32(), 0));
         }
 
         private void OnPlugCallback(int nState, int lpUserParam)

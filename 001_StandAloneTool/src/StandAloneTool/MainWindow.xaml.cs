@@ -177,10 +177,11 @@ namespace StandAloneTool
                 CAVerDebug.Log("GetEncBitRate fail");
             }
 
-            // Selecting the baseline raises SelectionChanged only if the index actually changes.
-            // Because selection equals baseline, Apply ends up disabled.
+            // Selecting the baseline raises SelectionChanged only if the index actually changes,
+            // so Apply is disabled here: selection now equals baseline.
             m_MicSettingPage.Select((int)m_vmSetting.eDefaultMicQuality);
             m_VideoSettingPage.Select((int)m_vmSetting.eDefaultVideoQuality);
+            m_vmSetting.bEnableBtnApply = false;
 
             string strVersion = string.Empty;
             bRet = Controllayer.Singleton.GetFirmwareVersion((uint)DORVITEC_FIRMWARE_TYPE.FIRMWARE_TYPE_ISP_TOOL, ref strVersion);

@@ -265,6 +265,10 @@ namespace StandAloneTool
         const int GWL_EXSTYLE = -20;
         const int WS_EX_DLGMODALFRAME = 0x0001;
         const uint WM_SETICON = 0x0080;
+        const uint SWP_NOSIZE = 0x0001;
+        const uint SWP_NOMOVE = 0x0002;
+        const uint SWP_NOZORDER = 0x0004;
+        const uint SWP_FRAMECHANGED = 0x0020;
 
         /// <summary>
         /// Needs a window whose handle already exists; an uninitialized window yields a zero
@@ -277,6 +281,8 @@ namespace StandAloneTool
             // Adds WS_EX_DLGMODALFRAME to the existing extended style without clearing the other
             // bits.
             SetWindowLong(hwnd, GWL_EXSTYLE, extendedStyle | WS_EX_DLGMODALFRAME);
+            // The new extended style takes effect only once the frame is redrawn.
+            SetWindowPos(hwnd, IntPtr.Zero, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE | SWP_NOZORDER | SWP_FRAMECHANGED);
             // A zero wParam selects the small icon, and a zero lParam clears it.
             SendMessage(hwnd, WM_SETICON, IntPtr.Zero, IntPtr.Zero);
         }

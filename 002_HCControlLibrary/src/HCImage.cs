@@ -132,21 +132,27 @@ namespace HCControlLibrary
                 return new PointHitTestResult(this, hitTestParameters.HitPoint);
             }
             bProcess = true;
-            BitmapSource bitmap = (BitmapSource)Source;
-            // 按用户坐标 和 图片大小 算出相对图片位置
-            int posX = (int)(hitTestParameters.HitPoint.X / this.ActualWidth * bitmap.PixelWidth);
-            int posY = (int)(hitTestParameters.HitPoint.Y / this.ActualHeight * bitmap.PixelHeight);
-            // A point on the far edge maps one past the last pixel (X=200 gives 100), so it is
-            // clamped to 99.
-            if (posX >= bitmap.PixelWidth) posX = bitmap.PixelWidth - 1;
-            if (posY >= bitmap.PixelHeight) posY = bitmap.PixelHeight - 1;
-
-            // Copy获取相对一个像素的信息
             byte[] pixels = new byte[4];
-            bitmap.CopyPixels(new Int32Rect(posX, posY, 1, 1), pixels, 4, 0);
+            try
+            {
+                BitmapSource bitmap = (BitmapSource)Source;
+                // 按用户坐标 和 图片大小 算出相对图片位置
+                int posX = (int)(hitTestParameters.HitPoint.X / this.ActualWidth * bitmap.PixelWidth);
+                int posY = (int)(hitTestParameters.HitPoint.Y / this.ActualHeight * bitmap.PixelHeight);
+                // A point on the far edge maps one past the last pixel (X=200 gives 100), so it is
+                // clamped to 99.
+                if (posX >= bitmap.PixelWidth) posX = bitmap.PixelWidth - 1;
+                if (posY >= bitmap.PixelHeight) posY = bitmap.PixelHeight - 1;
+
+                // Copy获取相对一个像素的信息
+                bitmap.CopyPixels(new Int32Rect(posX, posY, 1, 1), pixels, 4, 0);
+            }
+            finally
+            {
+                bProcess = false;
+            }
 
             // 第四个值为 Alpha 通道值，即透明度 判断像素点击区域是否透明
-            bProcess = false;
             // Returning null reports no hit, so clicks on transparent pixels fall through to
             // whatever lies beneath.
             if (pixels[3] > 0) // 不透明

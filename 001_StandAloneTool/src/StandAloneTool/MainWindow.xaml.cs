@@ -113,7 +113,7 @@ namespace StandAloneTool
         }
 
 
-        private void OnDeviceStateChangeEvent(object senter, DORVITEC_DEVICE_PLUG state)
+        private void OnDeviceStateChangeEvent(object sender, DORVITEC_DEVICE_PLUG state)
         {
             CAVerDebug.Log("+, state: {0}", state);
 

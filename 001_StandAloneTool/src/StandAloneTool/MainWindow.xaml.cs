@@ -315,7 +315,7 @@ namespace StandAloneTool
                 }
                 else
                 {
-                    m_vmSetting.bEnableBtnApply = ((int)m_vmSetting.eDefaultVideoQuality != m_VideoSettingPage.cbQualityDescription.SelectedIndex) ? true : false;
+                    m_vmSetting.bEnableBtnApply = ((int)m_vmSetting.eDefaultVideoQuality != m_VideoSettingPage.cbQualityDescription.SelectedIndex);
                 }
             }
             else if (sender.Equals(m_VideoSettingPage.cbQualityDescription))
@@ -330,7 +330,7 @@ namespace StandAloneTool
                 }
                 else
                 {
-                    m_vmSetting.bEnableBtnApply = ((int)m_vmSetting.eDefaultMicQuality != m_MicSettingPage.cbMicDescription.SelectedIndex) ? true : false;
+                    m_vmSetting.bEnableBtnApply = ((int)m_vmSetting.eDefaultMicQuality != m_MicSettingPage.cbMicDescription.SelectedIndex);
                 }
             }
             else

@@ -17,14 +17,14 @@ namespace StandAloneTool
     {
         public ImageSource MessageImg
         {
-            set { SetValue(ImageProperty, value); }
-            get { return (ImageSource)GetValue(ImageProperty); }
+            set { SetValue(MessageImgProperty, value); }
+            get { return (ImageSource)GetValue(MessageImgProperty); }
         }
         /// <summary>
         /// The registered name "MessageImg" is what the XAML binding path uses, so it must stay
-        /// equal to the CLR property name, not the field name.
+        /// equal to the CLR property name.
         /// </summary>
-        public static readonly DependencyProperty ImageProperty =
+        public static readonly DependencyProperty MessageImgProperty =
         DependencyProperty.Register("MessageImg",
         typeof(ImageSource), typeof(MessageWindow));
 

@@ -28,8 +28,8 @@ namespace HCControlLibrary
             {
                 return null;
             }
-            double dTop = (double)value + (double)value;
-            return new Rect(0, 0, dTop, dTop);
+            double dSide = (double)value + (double)value;
+            return new Rect(0, 0, dSide, dSide);
         }
         /// <summary>
         /// 不用
